@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+
+namespace CyraTro.Interfaces
+{
+    public interface ILineControl
+    {
+        string Name { get; set; }
+
+        string Text { get; set; }
+
+        object Tag { get; set; }
+
+        string ConfigString { get; set; }
+
+        bool IsValid { get; }
+    }
+
+
+
+}
