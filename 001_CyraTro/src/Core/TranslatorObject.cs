@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using System.Security.Cryptography;
 
-namespace Updater
+namespace CyraTro.Core
 {
     /// <summary>
     /// Holds two tables, control texts from &lt;language&gt;.xml and tooltips from
