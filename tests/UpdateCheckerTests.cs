@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -10,13 +11,14 @@ using CyraTro.Updater;
 using Xunit;
 
 /// <summary>
-/// The update server as the test runs it: static files over HTTP on 127.0.0.1.
+/// The update server as the test runs it: static files over HTTP/1.0 on 127.0.0.1, like
+/// python3 -m http.server, each request answered on its own thread and its connection closed.
 /// </summary>
 class UpdateServer : IDisposable
 {
-    public readonly string Url = "http://127.0.0.1:" + FreePort();
-    readonly HttpListener m_listener = new HttpListener();
+    readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
     readonly Dictionary<string, byte[]> m_files = new Dictionary<string, byte[]>();
+    public readonly string Url;
 
     public static int FreePort()
     {
@@ -31,29 +33,41 @@ class UpdateServer : IDisposable
     {
         m_files["/update.xml"] = Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><Update><Software Version=\"" + version + "\" Directory=\"md1\"/></Update>");
         m_files["/md1/fw_update.cs_cz.binary"] = new byte[] { 1, 2, 3, 4, 5 };
-        m_listener.Prefixes.Add(Url + "/");
         m_listener.Start();
+        Url = "http://127.0.0.1:" + ((IPEndPoint)m_listener.LocalEndpoint).Port;
         new Thread(Serve) { IsBackground = true }.Start();
     }
 
     void Serve()
     {
-        while (m_listener.IsListening)
+        while (true)
         {
-            HttpListenerContext context;
-            try { context = m_listener.GetContext(); } catch (Exception) { return; }
+            TcpClient client;
+            try { client = m_listener.AcceptTcpClient(); } catch (Exception) { return; }
+            new Thread(() => Answer(client)) { IsBackground = true }.Start();
+        }
+    }
+
+    void Answer(TcpClient client)
+    {
+        using (client)
+        using (NetworkStream stream = client.GetStream())
+        {
+            var request = new StreamReader(stream);
+            string path = request.ReadLine().Split(' ')[1];
+            while (request.ReadLine() != "") { }
             byte[] body;
-            if (m_files.TryGetValue(context.Request.Url.AbsolutePath, out body))
-                context.Response.OutputStream.Write(body, 0, body.Length);
-            else
-                context.Response.StatusCode = 404;
-            context.Response.Close();
+            bool found = m_files.TryGetValue(path, out body);
+            byte[] head = Encoding.ASCII.GetBytes((found ? "HTTP/1.0 200 OK" : "HTTP/1.0 404 Not Found") + "\r\nContent-Length: " + (found ? body.Length : 0) + "\r\n\r\n");
+            stream.Write(head, 0, head.Length);
+            if (found)
+                stream.Write(body, 0, body.Length);
         }
     }
 
     public void Dispose()
     {
-        m_listener.Close();
+        m_listener.Stop();
     }
 }
 
@@ -85,16 +99,20 @@ public class UpdateCheckerTests
     }
 
     [Fact]
-    public void FirmwareCheckReadsTheFirmwareOfTheLanguage()
+    public void FirmwareCheckBesideTheSoftwareCheckReadsTheFirmwareOfTheLanguage()
     {
         using (var server = new UpdateServer("2.0.0.0"))
         {
+            UpdateChecker software = Checker(server.Url, true);
+            bool softwareDone = false;
+            software.OnUpdateCheckDone += (s, e) => softwareDone = true;
             UpdateChecker checker = Checker(server.Url, false);
             UpdaterEventArgs done = null;
             checker.OnUpdateCheckDone += (s, e) => done = (UpdaterEventArgs)e;
+            software.CheckSwNewUpdateAsync();
             checker.CheckFwNewUpdateAsync("cs_CZ");
 
-            Assert.True(Ui.WaitFor(() => done != null));
+            Assert.True(Ui.WaitFor(() => done != null && softwareDone));
             Assert.Equal("FW", done.GetUpdateType());
             Assert.True(checker.IsNewVersion);
             Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, checker.BinaryReaderStream.ReadBytes(10));

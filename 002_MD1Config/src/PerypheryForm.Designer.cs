@@ -139,7 +139,7 @@ namespace MD1Config
 			// perypheryFormButton1
 			// 
 			this.perypheryFormButton1.BackColor = System.Drawing.Color.LightYellow;
-			this.perypheryFormButton1.Location = new System.Drawing.Point(60, 160);
+			this.perypheryFormButton1.Location = new System.Drawing.Point(60, 150);
 			this.perypheryFormButton1.Name = "perypheryFormButton1";
 			this.perypheryFormButton1.Size = new System.Drawing.Size(75, 23);
 			this.perypheryFormButton1.TabIndex = 10;
@@ -151,7 +151,7 @@ namespace MD1Config
 			// perypheryFormButton2
 			// 
 			this.perypheryFormButton2.BackColor = System.Drawing.Color.LightYellow;
-			this.perypheryFormButton2.Location = new System.Drawing.Point(160, 160);
+			this.perypheryFormButton2.Location = new System.Drawing.Point(160, 150);
 			this.perypheryFormButton2.Name = "perypheryFormButton2";
 			this.perypheryFormButton2.Size = new System.Drawing.Size(75, 23);
 			this.perypheryFormButton2.TabIndex = 11;
@@ -165,7 +165,7 @@ namespace MD1Config
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.LightYellow;
-			this.ClientSize = new System.Drawing.Size(250, 195);
+			this.ClientSize = new System.Drawing.Size(250, 215);
 			this.ControlBox = false;
 			this.Controls.Add(this.perypheryFormButton2);
 			this.Controls.Add(this.perypheryFormButton1);

@@ -57,7 +57,7 @@ namespace MD1Config
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.LightYellow;
-			this.ClientSize = new System.Drawing.Size(250, 80);
+			this.ClientSize = new System.Drawing.Size(250, 95);
 			this.ControlBox = false;
 			this.Controls.Add(this.tokenWaitFormButton1);
 			this.Controls.Add(this.tokenWaitFormLabel2);

@@ -150,6 +150,7 @@ namespace CyraTro.Updater
 
                 XmlParser xmlParser = new XmlParser(rspFP.GetResponseStream());
                 Dictionary<string, string> dict = xmlParser.GetDictonary();
+                rspFP.Close();
                 m_updateVersion = new Version("0.0.0.0");
                 if (dict["Version"] != null)
                 {
@@ -194,6 +195,7 @@ namespace CyraTro.Updater
 
                 XmlParser xmlParser = new XmlParser(rspFP.GetResponseStream());
                 Dictionary<string, string> dict = xmlParser.GetDictonary();
+                rspFP.Close();
                 m_updateVersion = new Version("0.0.0.0");
                 if (dict["Version"] != null)
                 {
