@@ -59,6 +59,7 @@ public class LanguageTests
             texts.SaveLanguageFile();
             var open = new ToolStripMenuItem { Name = "openItem", Text = "open" };
             var file = new ToolStripMenuItem { Name = "fileItem", Text = "file" };
+            file.DropDownItems.Add(new ToolStripSeparator());
             file.DropDownItems.Add(open);
             var help = new ToolStripMenuItem { Name = "helpItem", Text = "help" };
             var menu = new MenuStrip();

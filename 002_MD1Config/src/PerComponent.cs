@@ -326,9 +326,10 @@ namespace MD1Config
 				// waitForm
 				this.IsWaiting = true; // close waitFrom
 				// A new wait form carrying this row's index replaces the placeholder. ShowDialog
-				// blocks until it closes.
+				// blocks until it closes, and the closed form is then disposed.
 				this.m_waitForm = new TokenWaitForm(this.Index, this.m_translator, this.m_toolTip);
 				this.m_waitForm.ShowDialog();
+				this.m_waitForm.Dispose();
 			}
 		}
 		public void ShowEditFormDialog()
@@ -352,6 +353,7 @@ namespace MD1Config
 					this.CompType = "0";
 			}
 			
+			perypheryForm.Dispose();
 		}
 
 		void perCompButton1_Click(object sender, EventArgs e)

@@ -35,11 +35,9 @@ namespace Updater
                 xmlDoc.XmlResolver = null;
                 xmlDoc.Load(Application.StartupPath + "\\lng\\" + m_language + ".xml");
                 XmlNode lngRoot;
-                // Takes the last child as the root element, since the XML declaration comes first.
-                lngRoot = xmlDoc.LastChild;
-                // Every child must be an element; a comment or text node fails the cast, and the
-                // load returns false.
-                foreach (XmlElement xmlNode in lngRoot.ChildNodes)
+                lngRoot = xmlDoc.DocumentElement;
+                // Only element children are read; comments among them are passed over.
+                foreach (XmlElement xmlNode in lngRoot.SelectNodes("*"))
                 {
                     string key = "";
                     string value = "";
@@ -84,24 +82,26 @@ namespace Updater
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
                 // Overwrites the whole file. It fails if the lng folder does not exist.
-                XmlWriter xWriter = XmlWriter.Create(Application.StartupPath + "\\lng\\" + m_language + ".xml", settings);
-                xWriter.WriteStartDocument();
-                xWriter.WriteStartElement("LanguageRoot");
-                xWriter.WriteAttributeString("lng", m_language);
-                // The order is that of the Hashtable, so the element order in the file is not
-                // stable between saves.
-                foreach (var objKey in m_translation.Keys)
+                using (XmlWriter xWriter = XmlWriter.Create(Application.StartupPath + "\\lng\\" + m_language + ".xml", settings))
                 {
-                    CompositeKey ck = (CompositeKey)objKey;
-                    xWriter.WriteStartElement("translation");
-                    xWriter.WriteAttributeString("key", ck.Key);
-                    xWriter.WriteAttributeString("tag", ck.Tag);
-                    xWriter.WriteAttributeString("value", (string)m_translation[ck]);
+                    xWriter.WriteStartDocument();
+                    xWriter.WriteStartElement("LanguageRoot");
+                    xWriter.WriteAttributeString("lng", m_language);
+                    // The order is that of the Hashtable, so the element order in the file is not
+                    // stable between saves.
+                    foreach (var objKey in m_translation.Keys)
+                    {
+                        CompositeKey ck = (CompositeKey)objKey;
+                        xWriter.WriteStartElement("translation");
+                        xWriter.WriteAttributeString("key", ck.Key);
+                        xWriter.WriteAttributeString("tag", ck.Tag);
+                        xWriter.WriteAttributeString("value", (string)m_translation[ck]);
+                        xWriter.WriteEndElement();
+                    }
                     xWriter.WriteEndElement();
+                    xWriter.WriteEndDocument();
+                    xWriter.Close();
                 }
-                xWriter.WriteEndElement();
-                xWriter.WriteEndDocument();
-                xWriter.Close();
             }
             catch (Exception)
             {

@@ -76,10 +76,11 @@ namespace CyraTro.Core
             Circle2 = new Rectangle(4, 6, 3, 3);
             // Glint and FlareBrush are prepared here but OnPaint never draws with them.
             Glint = new Rectangle(1, 4, 4, 4);
-            Outline = new Pen(new SolidBrush(Color.Black), 3);
+            Outline = new Pen(Color.Black, 3);
             GraphicsPath myPath = new GraphicsPath();
             myPath.AddEllipse(Glint);
             FlareBrush = new PathGradientBrush(myPath);
+            myPath.Dispose();
             FlareBrush.CenterColor = Color.White;
             FlareBrush.SurroundColors = new[] { Color.Transparent };
             FlareBrush.FocusScales = new PointF(.5F, .5F);
@@ -108,8 +109,10 @@ namespace CyraTro.Core
             {    //Checked so what color do we use.
                 if (this.OnColor != Color.Empty)
                 {
-                    // A new brush is created on every paint and not disposed.
-                    g.FillEllipse(new SolidBrush(this.OnColor), Circle);
+                    using (SolidBrush onBrush = new SolidBrush(this.OnColor))
+                    {
+                        g.FillEllipse(onBrush, Circle);
+                    }
                     g.DrawEllipse(Outline, Circle2);
                 }
             }
@@ -118,7 +121,10 @@ namespace CyraTro.Core
                 //NotChecked so we have an off Color to draw?
                 if (this.OffColor != Color.Empty)
                 {
-                    g.FillEllipse(new SolidBrush(this.OffColor), Circle);
+                    using (SolidBrush offBrush = new SolidBrush(this.OffColor))
+                    {
+                        g.FillEllipse(offBrush, Circle);
+                    }
                     g.DrawEllipse(Outline, Circle2);
                 }
             }

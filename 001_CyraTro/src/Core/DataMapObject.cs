@@ -118,7 +118,7 @@ namespace CyraTro.Core
             System.IO.BinaryReader sr;
             try
             {
-                sr = new System.IO.BinaryReader(System.IO.File.Open(file, System.IO.FileMode.Open));
+                sr = new System.IO.BinaryReader(System.IO.File.Open(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite));
 
                 for (int i = 0; i < m_size; i++)
                 {
@@ -427,12 +427,14 @@ namespace CyraTro.Core
 
                 try
                 {
-                    // Invalid text, or a type other than TextBox, stores 0.
+                    // Invalid text throws and leaves the map unchanged; a type other than TextBox
+                    // stores 0.
                     data = System.UInt16.Parse(textBox.Text);
                 }
                 catch (System.Exception e)
                 {
                     string temp = e.Message;
+                    throw;
                 }
             }
 
@@ -500,7 +502,7 @@ namespace CyraTro.Core
 
                 try
                 {
-                    // Expects "HH:MM" with the colon at index 3; any parse error stores 0.
+                    // Expects "HH:MM"; a parse error throws and leaves the map unchanged.
                     ushort hours = System.UInt16.Parse((maskedTextBox.Text.Substring(0, 2)));
                     ushort minutes = System.UInt16.Parse((maskedTextBox.Text.Substring(3, 2)));
 
@@ -510,6 +512,7 @@ namespace CyraTro.Core
                 catch (System.Exception e)
                 {
                     string temp = e.Message;
+                    throw;
                 }
             }
 
@@ -584,7 +587,7 @@ namespace CyraTro.Core
 
                 try
                 {
-                    // Expects "HH:MM:SS"; any parse error stores 0.
+                    // Expects "HH:MM:SS"; a parse error throws and leaves the map unchanged.
                     ushort hours = System.UInt16.Parse(maskedTextBox.Text.Substring(0, 2));
                     ushort minutes = System.UInt16.Parse(maskedTextBox.Text.Substring(3, 2));
                     ushort seconds = System.UInt16.Parse(maskedTextBox.Text.Substring(6, 2));
@@ -594,6 +597,7 @@ namespace CyraTro.Core
                 catch (System.Exception e)
                 {
                     string temp = e.Message;
+                    throw;
                 }
             }
             else
@@ -664,12 +668,17 @@ namespace CyraTro.Core
 
                 try
                 {
-                    // Parse failure stores 0; values above 0xFFFFFF lose their top byte.
+                    // Invalid text, or a value above 0xFFFFFF, throws and leaves the map unchanged.
                     data = (UInt32)(System.UInt32.Parse(textBox.Text));
+                    if (data > 0x00FFFFFF)
+                    {
+                        throw new OverflowException("Value does not fit in 24 bits.");
+                    }
                 }
                 catch (System.Exception e)
                 {
                     string temp = e.Message;
+                    throw;
                 }
             }
             else

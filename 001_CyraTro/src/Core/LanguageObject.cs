@@ -41,13 +41,10 @@ namespace CyraTro.Core
                 // fetched while loading.
                 xml.XmlResolver = null;
                 xml.Load(Application.StartupPath + "\\lng\\" + m_language + ".xml");
-                // The last top-level node is taken as the root, so a trailing comment after the
-                // root element would be picked up instead of it.
-                var root = xml.LastChild;
-                foreach (XmlNode node in root.ChildNodes)
+                var root = xml.DocumentElement;
+                // Only element children are read; comments among them are passed over.
+                foreach (XmlNode node in root.SelectNodes("*"))
                 {
-                    // Every child of the root is cast to an element; a comment or text node among
-                    // them throws, and the whole load returns false.
                     var translation = (XmlElement)node;
                     string key = "";
                     string translatedText = "";
@@ -93,27 +90,29 @@ namespace CyraTro.Core
             {
                 var settings = new XmlWriterSettings();
                 settings.Indent = true;
-                // The file is overwritten in place; if writing fails partway, the writer is never
-                // closed and the file may be left truncated.
-                var writer = XmlWriter.Create(Application.StartupPath + "\\lng\\" + m_language + ".xml", settings);
-                writer.WriteStartDocument();
-                writer.WriteStartElement("LanguageRoot");
-                writer.WriteAttributeString("lng", m_language);
-                // Hashtable order is not defined, so the order of entries in the saved file can
-                // differ from the loaded one.
-                foreach (var k in m_translation.Keys)
+                // The file is overwritten in place; if writing fails partway, the writer is closed
+                // and the file may be left truncated.
+                using (var writer = XmlWriter.Create(Application.StartupPath + "\\lng\\" + m_language + ".xml", settings))
                 {
-                    CompositeKey ck = (CompositeKey)k;
-                    writer.WriteStartElement("translation");
-                    writer.WriteAttributeString("key", ck.Key);
-                    writer.WriteAttributeString("tag", ck.Tag);
-                    writer.WriteAttributeString("value", (string)m_translation[ck]);
-                    writer.WriteEndElement();
-                }
+                    writer.WriteStartDocument();
+                    writer.WriteStartElement("LanguageRoot");
+                    writer.WriteAttributeString("lng", m_language);
+                    // Hashtable order is not defined, so the order of entries in the saved file can
+                    // differ from the loaded one.
+                    foreach (var k in m_translation.Keys)
+                    {
+                        CompositeKey ck = (CompositeKey)k;
+                        writer.WriteStartElement("translation");
+                        writer.WriteAttributeString("key", ck.Key);
+                        writer.WriteAttributeString("tag", ck.Tag);
+                        writer.WriteAttributeString("value", (string)m_translation[ck]);
+                        writer.WriteEndElement();
+                    }
 
-                writer.WriteEndElement();
-                writer.WriteEndDocument();
-                writer.Close();
+                    writer.WriteEndElement();
+                    writer.WriteEndDocument();
+                    writer.Close();
+                }
             }
             catch (Exception ex)
             {

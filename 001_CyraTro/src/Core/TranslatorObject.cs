@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 
@@ -76,27 +77,25 @@ namespace CyraTro.Core
             {
                 return;
             }
-            // The cast throws for top-level items that are not ToolStripMenuItem, such as
-            // separators.
-            foreach (ToolStripMenuItem toolMenuItem in menu.Items)
+            // Top-level items that are not ToolStripMenuItem, such as separators, are skipped.
+            foreach (ToolStripMenuItem toolMenuItem in menu.Items.OfType<ToolStripMenuItem>())
             {
                 if (m_textTranslation.Translate(toolMenuItem.Name, (string)toolMenuItem.Tag) != toolMenuItem.Name)
                 {
                     toolMenuItem.Text = m_textTranslation.Translate(toolMenuItem.Name, (string)toolMenuItem.Tag);
-                    // Submenus are translated only when their parent item has a translation;
-                    // otherwise the parent shows its name.
-                    SetToolStripMenuItemText(toolMenuItem);
                 }
                 else
                 {
+                    // Without a translation the item shows its name.
                     toolMenuItem.Text = toolMenuItem.Name;
                 }
+                SetToolStripMenuItemText(toolMenuItem);
             }
         }
 
         private void SetToolStripMenuItemText(ToolStripMenuItem item)
         {
-            foreach (ToolStripMenuItem toolMenuItem in item.DropDownItems)
+            foreach (ToolStripMenuItem toolMenuItem in item.DropDownItems.OfType<ToolStripMenuItem>())
             {
                 if (m_textTranslation.Translate(toolMenuItem.Name, (string)toolMenuItem.Tag) != toolMenuItem.Name)
                 {
@@ -113,7 +112,7 @@ namespace CyraTro.Core
 
         /// <summary>
         /// Returns Cancel unless edit mode is on and the middle button was pressed. The editor form
-        /// is created new on each call.
+        /// is created new on each call and disposed when it closes.
         /// </summary>
         public DialogResult EditText(object sender, MouseEventArgs e)
         {
@@ -121,8 +120,10 @@ namespace CyraTro.Core
             {
                 if (e.Button == System.Windows.Forms.MouseButtons.Middle)
                 {
-                    m_languageEditForm = new LanguageEditForm(m_textTranslation, m_tipTranslation, m_toolTip, sender, m_language);
-                    return m_languageEditForm.ShowDialog();
+                    using (m_languageEditForm = new LanguageEditForm(m_textTranslation, m_tipTranslation, m_toolTip, sender, m_language))
+                    {
+                        return m_languageEditForm.ShowDialog();
+                    }
                 }
             }
             return DialogResult.Cancel;

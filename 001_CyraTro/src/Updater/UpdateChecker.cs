@@ -148,9 +148,12 @@ namespace CyraTro.Updater
                     return;
                 }
 
-                XmlParser xmlParser = new XmlParser(rspFP.GetResponseStream());
+                XmlParser xmlParser;
+                using (rspFP)
+                {
+                    xmlParser = new XmlParser(rspFP.GetResponseStream());
+                }
                 Dictionary<string, string> dict = xmlParser.GetDictonary();
-                rspFP.Close();
                 m_updateVersion = new Version("0.0.0.0");
                 if (dict["Version"] != null)
                 {
@@ -193,9 +196,12 @@ namespace CyraTro.Updater
                     return;
                 }
 
-                XmlParser xmlParser = new XmlParser(rspFP.GetResponseStream());
+                XmlParser xmlParser;
+                using (rspFP)
+                {
+                    xmlParser = new XmlParser(rspFP.GetResponseStream());
+                }
                 Dictionary<string, string> dict = xmlParser.GetDictonary();
-                rspFP.Close();
                 m_updateVersion = new Version("0.0.0.0");
                 if (dict["Version"] != null)
                 {
@@ -204,8 +210,10 @@ namespace CyraTro.Updater
                 fwPath = m_serverPath + "/" + dict["Directory"] + "/fw_update." + m_language.ToLower() +
                     ".binary";
                 
-                WebClient clientFw = new WebClient();
-                m_fwStream = new BinaryReader(new MemoryStream(clientFw.DownloadData(fwPath)));
+                using (WebClient clientFw = new WebClient())
+                {
+                    m_fwStream = new BinaryReader(new MemoryStream(clientFw.DownloadData(fwPath)));
+                }
 
                 if (m_updateVersion > m_softwareVersion)
                 {

@@ -21,8 +21,8 @@ namespace CyraTro.Updater
             var xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(stream);
-            var node = xmlDoc.LastChild;
-            foreach (XmlElement node1 in node.ChildNodes)
+            var node = xmlDoc.DocumentElement;
+            foreach (XmlElement node1 in node.SelectNodes("*"))
             {
                 foreach (XmlAttribute node2 in node1.Attributes)
                 {
