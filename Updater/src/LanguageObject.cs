@@ -2,12 +2,8 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Collections;
-
 using System.Collections.Generic;
-
 using System.Xml;
-
-using System.Security.Cryptography;
 
 namespace Updater
 {

@@ -3,10 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CyraTro.Core;
 
-
-
-using System.Security.Cryptography;
-
 namespace Updater {
     /// <summary>
     /// Lookup key for a translation: the control or menu item name plus its Tag. A null tag is

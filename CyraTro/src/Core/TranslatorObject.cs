@@ -1,10 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 
-
-
-using System.Security.Cryptography;
-
 namespace CyraTro.Core
 {
     /// <summary>
