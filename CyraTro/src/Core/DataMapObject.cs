@@ -124,11 +124,10 @@ namespace CyraTro.Core
                 {
                     try
                     {
-                        b = (byte)sr.ReadByte();
+                        b = sr.ReadByte();
                     }
-                    catch (System.Exception e)
+                    catch (System.Exception)
                     {
-                        string temp = e.Message;
                         break;
                     }
 
@@ -136,9 +135,8 @@ namespace CyraTro.Core
                 }
             }
 
-            catch (System.Exception e)
+            catch (System.Exception)
             {
-                string temp = e.Message;
                 // Any failure to open the file returns false without touching the map.
                 return false;
             }
@@ -235,9 +233,8 @@ namespace CyraTro.Core
                     int index = Int32.Parse(data);
                     comboBox.SelectedIndex = index;
                 }
-                catch (Exception exc)
+                catch (Exception)
                 {
-                    string text = exc.Message;
                 }
             }
             else if (type.Name == "PhoneLineControl")
@@ -255,9 +252,8 @@ namespace CyraTro.Core
                     Decimal num = Decimal.Parse(data);
                     numeric.Value = num;
                 }
-                catch (Exception exc)
+                catch (Exception)
                 {
-                    string text = exc.Message;
                 }
             }
             else if (type.Name == "InputLineControl")
@@ -425,17 +421,9 @@ namespace CyraTro.Core
             {
                 TextBox textBox = (TextBox)obj;
 
-                try
-                {
-                    // Invalid text throws and leaves the map unchanged; a type other than TextBox
-                    // stores 0.
-                    data = System.UInt16.Parse(textBox.Text);
-                }
-                catch (System.Exception e)
-                {
-                    string temp = e.Message;
-                    throw;
-                }
+                // Invalid text throws and leaves the map unchanged; a type other than TextBox
+                // stores 0.
+                data = System.UInt16.Parse(textBox.Text);
             }
 
             m_dataMap[address] = (byte)((data & 0xFF00) >> 8);
@@ -500,20 +488,12 @@ namespace CyraTro.Core
             {
                 MaskedTextBox maskedTextBox = (MaskedTextBox)obj;
 
-                try
-                {
-                    // Expects "HH:MM"; a parse error throws and leaves the map unchanged.
-                    ushort hours = System.UInt16.Parse((maskedTextBox.Text.Substring(0, 2)));
-                    ushort minutes = System.UInt16.Parse((maskedTextBox.Text.Substring(3, 2)));
+                // Expects "HH:MM"; a parse error throws and leaves the map unchanged.
+                ushort hours = System.UInt16.Parse((maskedTextBox.Text.Substring(0, 2)));
+                ushort minutes = System.UInt16.Parse((maskedTextBox.Text.Substring(3, 2)));
 
-                    // For example "10:15" is stored as 615 = 0x02 0x67.
-                    data = (ushort)(hours * 60 + minutes);
-                }
-                catch (System.Exception e)
-                {
-                    string temp = e.Message;
-                    throw;
-                }
+                // For example "10:15" is stored as 615 = 0x02 0x67.
+                data = (ushort)(hours * 60 + minutes);
             }
 
             byte msb = (byte)((data & 0xFF00) >> 8);
@@ -539,9 +519,9 @@ namespace CyraTro.Core
 
             // Three bytes big-endian, the first being most significant.
             data = m_dataMap[address];
-            data = (UInt32)(data << 8);
-            data = (UInt32)((data | m_dataMap[address + 1]) << 8);
-            data = (UInt32)(data | m_dataMap[address + 2]);
+            data = data << 8;
+            data = (data | m_dataMap[address + 1]) << 8;
+            data = data | m_dataMap[address + 2];
             String data2 = "";
             ushort hours, minutes, seconds;
             // Value is seconds, for example 3725 shows as "01:02:05".
@@ -585,20 +565,12 @@ namespace CyraTro.Core
             {
                 MaskedTextBox maskedTextBox = (MaskedTextBox)obj;
 
-                try
-                {
-                    // Expects "HH:MM:SS"; a parse error throws and leaves the map unchanged.
-                    ushort hours = System.UInt16.Parse(maskedTextBox.Text.Substring(0, 2));
-                    ushort minutes = System.UInt16.Parse(maskedTextBox.Text.Substring(3, 2));
-                    ushort seconds = System.UInt16.Parse(maskedTextBox.Text.Substring(6, 2));
+                // Expects "HH:MM:SS"; a parse error throws and leaves the map unchanged.
+                ushort hours = System.UInt16.Parse(maskedTextBox.Text.Substring(0, 2));
+                ushort minutes = System.UInt16.Parse(maskedTextBox.Text.Substring(3, 2));
+                ushort seconds = System.UInt16.Parse(maskedTextBox.Text.Substring(6, 2));
 
-                    data = (UInt32)(hours * 3600) + (UInt32)(minutes * 60) + (UInt32)seconds;
-                }
-                catch (System.Exception e)
-                {
-                    string temp = e.Message;
-                    throw;
-                }
+                data = (UInt32)(hours * 3600) + (UInt32)(minutes * 60) + (UInt32)seconds;
             }
             else
             {
@@ -626,9 +598,9 @@ namespace CyraTro.Core
             }
 
             data = m_dataMap[address];
-            data = (UInt32)(data << 8);
-            data = (UInt32)((data | m_dataMap[address + 1]) << 8);
-            data = (UInt32)(data | m_dataMap[address + 2]);
+            data = data << 8;
+            data = (data | m_dataMap[address + 1]) << 8;
+            data = data | m_dataMap[address + 2];
             String data2 = "";
 
             Type type = obj.GetType();
@@ -666,19 +638,11 @@ namespace CyraTro.Core
             {
                 TextBox textBox = (TextBox)obj;
 
-                try
+                // Invalid text, or a value above 0xFFFFFF, throws and leaves the map unchanged.
+                data = System.UInt32.Parse(textBox.Text);
+                if (data > 0x00FFFFFF)
                 {
-                    // Invalid text, or a value above 0xFFFFFF, throws and leaves the map unchanged.
-                    data = (UInt32)(System.UInt32.Parse(textBox.Text));
-                    if (data > 0x00FFFFFF)
-                    {
-                        throw new OverflowException("Value does not fit in 24 bits.");
-                    }
-                }
-                catch (System.Exception e)
-                {
-                    string temp = e.Message;
-                    throw;
+                    throw new OverflowException("Value does not fit in 24 bits.");
                 }
             }
             else

@@ -71,9 +71,8 @@ namespace CyraTro.Core
                         SetTranslation(key, tag, translatedText);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var s = ex.Message;
                 return false;
             }
             return true;
@@ -114,9 +113,8 @@ namespace CyraTro.Core
                     writer.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var s = ex.Message;
                 return false;
             }
             return true;
