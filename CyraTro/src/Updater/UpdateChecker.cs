@@ -153,7 +153,7 @@ namespace CyraTro.Updater
                 {
                     xmlParser = new XmlParser(rspFP.GetResponseStream());
                 }
-                Dictionary<string, string> dict = xmlParser.GetDictonary();
+                Dictionary<string, string> dict = xmlParser.GetDictionary();
                 m_updateVersion = new Version("0.0.0.0");
                 if (dict["Version"] != null)
                 {
@@ -201,7 +201,7 @@ namespace CyraTro.Updater
                 {
                     xmlParser = new XmlParser(rspFP.GetResponseStream());
                 }
-                Dictionary<string, string> dict = xmlParser.GetDictonary();
+                Dictionary<string, string> dict = xmlParser.GetDictionary();
                 m_updateVersion = new Version("0.0.0.0");
                 if (dict["Version"] != null)
                 {

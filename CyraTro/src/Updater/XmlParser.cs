@@ -7,11 +7,11 @@ namespace CyraTro.Updater
     class XmlParser
     {
         Stream stream;
-        Dictionary<string, string> dictonary;
+        Dictionary<string, string> dictionary;
 
         public XmlParser(Stream str)
         {
-            dictonary = new Dictionary<string, string>();
+            dictionary = new Dictionary<string, string>();
             stream = str;
             Parse();
         }
@@ -21,19 +21,19 @@ namespace CyraTro.Updater
             var xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(stream);
-            var node = xmlDoc.DocumentElement;
-            foreach (XmlElement node1 in node.SelectNodes("*"))
+            var root = xmlDoc.DocumentElement;
+            foreach (XmlElement element in root.SelectNodes("*"))
             {
-                foreach (XmlAttribute node2 in node1.Attributes)
+                foreach (XmlAttribute attribute in element.Attributes)
                 {
-                    dictonary[node2.Name] = node2.Value;
+                    dictionary[attribute.Name] = attribute.Value;
                 }
             }
         }
 
-        public Dictionary<string, string> GetDictonary()
+        public Dictionary<string, string> GetDictionary()
         {
-            return dictonary;
+            return dictionary;
         }
 
     }
