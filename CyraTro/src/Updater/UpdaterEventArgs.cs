@@ -4,28 +4,28 @@ namespace CyraTro.Updater
 {
     public class UpdaterEventArgs : EventArgs
     {
-        string TYPE;
+        string m_updateType;
         bool isNewAvailable;
-        string mupdaterMessage;
+        string m_updaterMessage;
         public UpdaterEventArgs(bool newest, string updateType)
         {
-            TYPE = updateType;
+            m_updateType = updateType;
             isNewAvailable = newest;
         }
 
         public string GetUpdateType()
         {
-            return TYPE;
+            return m_updateType;
         }
 
         public UpdaterEventArgs(string message)
         {
-            mupdaterMessage = message;
+            m_updaterMessage = message;
         }
 
         public string GetMessage()
         {
-            return mupdaterMessage;
+            return m_updaterMessage;
         }
 
         public bool IsNewAvailable()
