@@ -135,7 +135,7 @@ namespace Updater
         /// </summary>
         public List<string> GetTagsForKey(string key)
         {
-            var tags = new List<string>{}; 
+            var tags = new List<string>();
             foreach (var objKey in m_translation.Keys)
             {
                 CompositeKey ck = (CompositeKey)objKey;

@@ -58,8 +58,8 @@ namespace CyraTro.Core
         /// </summary>
         private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 13 is Enter; it submits exactly like the OK button.
-            if (e.KeyChar == 13)
+            // Enter submits exactly like the OK button.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 button1_Click(this, null);
             }
