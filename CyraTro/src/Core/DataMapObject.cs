@@ -385,15 +385,13 @@ namespace CyraTro.Core
             ushort value = m_dataMap[address];
             value = (ushort)(value << 8);
             value = (ushort)(value | m_dataMap[address + 1]);
-            String data = "";
 
             Type type = obj.GetType();
 
             if (type.Name == "TextBox")
             {
                 TextBox textBox = (TextBox)obj;
-                data = System.Convert.ToString(value);
-                textBox.Text = data;
+                textBox.Text = System.Convert.ToString(value);
             }
             else
             {
@@ -445,7 +443,6 @@ namespace CyraTro.Core
             ushort value = m_dataMap[address];
             value = (ushort)(value << 8);
             value = (ushort)(value | m_dataMap[address + 1]);
-            String data = "";
             ushort hours, minutes;
 
             // Value is minutes since midnight, for example 615 shows as "10:15"; hours can exceed
@@ -459,8 +456,7 @@ namespace CyraTro.Core
             {
                 MaskedTextBox maskedTextBox = (MaskedTextBox)obj;
 
-                data = hours.ToString("00") + ":" + minutes.ToString("00");
-                maskedTextBox.Text = data;
+                maskedTextBox.Text = hours.ToString("00") + ":" + minutes.ToString("00");
             }
             else
             {
@@ -522,7 +518,6 @@ namespace CyraTro.Core
             data = data << 8;
             data = (data | m_dataMap[address + 1]) << 8;
             data = data | m_dataMap[address + 2];
-            String data2 = "";
             ushort hours, minutes, seconds;
             // Value is seconds, for example 3725 shows as "01:02:05".
             hours = (ushort)(data / 3600);
@@ -535,8 +530,7 @@ namespace CyraTro.Core
             {
                 MaskedTextBox maskedTextBox = (MaskedTextBox)obj;
 
-                data2 = hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds.ToString("00");
-                maskedTextBox.Text = data2;
+                maskedTextBox.Text = hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds.ToString("00");
             }
             else
             {
@@ -601,7 +595,6 @@ namespace CyraTro.Core
             data = data << 8;
             data = (data | m_dataMap[address + 1]) << 8;
             data = data | m_dataMap[address + 2];
-            String data2 = "";
 
             Type type = obj.GetType();
 
@@ -609,8 +602,7 @@ namespace CyraTro.Core
             {
                 TextBox textBox = (TextBox)obj;
 
-                data2 = data.ToString();
-                textBox.Text = data2;
+                textBox.Text = data.ToString();
             }
             else
             {
@@ -674,15 +666,13 @@ namespace CyraTro.Core
 
             if (type.Name == "TextBox")
             {
-                string data2 = System.Convert.ToString(data);
                 TextBox textBox = (TextBox)obj;
-                textBox.Text = data2;
+                textBox.Text = System.Convert.ToString(data);
             }
             else if (type.Name == "Label")
             {
-                string data2 = System.Convert.ToString(data);
                 Label label = (Label)obj;
-                label.Text = data2;
+                label.Text = System.Convert.ToString(data);
             }
             else if (type.Name == "NumericUpDown")
             {
