@@ -9,7 +9,7 @@ namespace CyraTro.Core
     public class CustomRadioButton : System.Windows.Forms.RadioButton
     {
         Rectangle Circle;
-        Rectangle Circle2;
+        Rectangle InnerRing;
         Rectangle Glint;
         Pen Outline;
         PathGradientBrush FlareBrush;
@@ -70,10 +70,10 @@ namespace CyraTro.Core
         /// </summary>
         public CustomRadioButton()
         {
-            // Fill area for the coloured dot, in control pixels; Circle2 is the small inner ring
+            // Fill area for the coloured dot, in control pixels; InnerRing is the small ring
             // drawn over it.
             Circle = new Rectangle(1, 3, 9, 9);
-            Circle2 = new Rectangle(4, 6, 3, 3);
+            InnerRing = new Rectangle(4, 6, 3, 3);
             // Glint and FlareBrush are prepared here but OnPaint never draws with them.
             Glint = new Rectangle(1, 4, 4, 4);
             Outline = new Pen(Color.Black, 3);
@@ -113,7 +113,7 @@ namespace CyraTro.Core
                     {
                         g.FillEllipse(onBrush, Circle);
                     }
-                    g.DrawEllipse(Outline, Circle2);
+                    g.DrawEllipse(Outline, InnerRing);
                 }
             }
             else
@@ -125,7 +125,7 @@ namespace CyraTro.Core
                     {
                         g.FillEllipse(offBrush, Circle);
                     }
-                    g.DrawEllipse(Outline, Circle2);
+                    g.DrawEllipse(Outline, InnerRing);
                 }
             }
         }
