@@ -25,7 +25,6 @@ namespace CyraTro.Updater
         private BackgroundWorker m_checkUpdateWorkerFw;
         private BinaryReader m_fwStream;
         private bool m_isNewVersion;
-        private XmlParser m_xmlParser;
         private TranslatorObject m_translator;
         private ToolTip m_toolTip;
 
