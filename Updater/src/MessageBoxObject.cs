@@ -35,7 +35,7 @@ namespace Updater {
         private System.Windows.Forms.Button button2;
 
         /// <summary>
-        /// Shows three buttons for OKCancel, otherwise only the single OK button, whatever the
+        /// Shows the Yes/No pair for OKCancel, otherwise only the single OK button, whatever the
         /// other style is.
         /// </summary>
         public EmaMessageBox(TranslatorObject translator, ToolTip toolTip, string tag, MessageBoxButtons style)
